@@ -1,0 +1,28 @@
+/*
+ * Shop panel for unlocktech.teknikdelapan: BELI pays hargajual from scoreadventure.goldz, sets the
+ * unlock to 1 and hides the panel.
+ */
+using UnityEngine;
+
+public class buyadventuredelapan : MonoBehaviour {
+	private Animator animator;
+	public GameObject duitkurang;
+	public int hargajual;
+	// Use this for initialization
+	void Start () {
+		animator = GetComponentInChildren <Animator> ();
+	}
+	public void BELI(){
+		// An equal balance is enough. With goldz at 50 and a price of 50, the balance ends at 0.
+		if (scoreadventure.goldz >= hargajual) {
+			scoreadventure.goldz -= hargajual;
+			unlocktech.teknikdelapan = 1;
+			gameObject.SetActive (false);
+		} else {
+			duitkurang.SetActive (true);
+		}
+	}
+		public void CLOSE(){
+		gameObject.SetActive (false);
+	}
+}
