@@ -44,7 +44,7 @@ public class character : MonoBehaviour {
 	if(jangkaiklan > 8)
 		{
 		
-			AdmobVNTIS_Interstitial._showInterstitialImmediately();
+			AdmobMIRETRA_Interstitial._showInterstitialImmediately();
 			jangkaiklan = 0;
 			
 		}

@@ -104,7 +104,7 @@ private Animator animator;
 	yield return new WaitForSeconds(2.0f);
 	Darah.darah = 100;
 	Application.LoadLevel(saracde);
-		AdmobVNTIS._hideBanner();
+		AdmobMIRETRA._hideBanner();
 	StopCoroutine("arcade");
 	}
 	

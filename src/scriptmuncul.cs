@@ -14,13 +14,13 @@ public class scriptmuncul : MonoBehaviour {
 	
 	void update()
 	{
-		AdmobVNTIS._hideBanner();
+		AdmobMIRETRA._hideBanner();
 	}
 	
 	public void klikmuncul()
 	{
 		muncul.SetActive(true);
-		AdmobVNTIS_Interstitial._showInterstitialImmediately();
+		AdmobMIRETRA_Interstitial._showInterstitialImmediately();
 		gameObject.SetActive(false);
 	}
 }
