@@ -21,8 +21,8 @@ public class ButtonBerubah : MonoBehaviour {
 	}
 	public void changeEARTH(){
 		// Same threshold as Player: a hero with Darah.darah below 1 counts as dead, so the form
-		// can't change at 1 or less.
-		if (Darah.darah > 1) {
+		// changes from 1 up.
+		if (Darah.darah > 0) {
 			StartCoroutine ("earth");
 			animator.SetTrigger ("berubah");
 		}
@@ -39,7 +39,7 @@ public class ButtonBerubah : MonoBehaviour {
 		StopCoroutine ("earth");
 	}
 	public void changeDARK(){
-		if (Darah.darah > 1) {
+		if (Darah.darah > 0) {
 			StartCoroutine ("dark");
 			animator.SetTrigger ("berubah");
 		}
@@ -54,7 +54,7 @@ public class ButtonBerubah : MonoBehaviour {
 		StopCoroutine ("dark");
 	}
 	public void changeFIRE(){
-		if (Darah.darah > 1) {
+		if (Darah.darah > 0) {
 			StartCoroutine ("fire");
 			animator.SetTrigger ("berubah");
 		}

@@ -50,8 +50,8 @@ public class Player : MonoBehaviour {
 		Application.Quit ();
 	}
 	/// <summary>
-	/// Update starts one of these every frame while alive. Each adds 1 after a one-second delay, so
-	/// at 60 fps the score rises by about 60 per second.
+	/// Update starts one of these every frame while alive. The first to end its one-second delay
+	/// adds 1 and stops all the others, so the score rises by about 1 per second.
 	/// </summary>
 	IEnumerator scoremulai(){
 		yield return new WaitForSeconds (1);
@@ -91,8 +91,8 @@ public class Player : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Each instance takes 5 from Darah.darah one second after it starts. With one started per
-	/// frame, the drain is per frame rather than per second.
+	/// One starts every frame while held. The first to end its one-second delay takes 5 from
+	/// Darah.darah and stops all the others, so the drain is 5 about each second.
 	/// </summary>
 	IEnumerator mengurang(){
 		yield return new WaitForSeconds (1);

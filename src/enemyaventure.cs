@@ -201,5 +201,16 @@ IEnumerator batal(){
 			jalan = true;
     StopCoroutine("batal");
 }
+	IEnumerator falsed(){
+		yield return new WaitForSeconds(1);
+		animator.SetBool("dead", false);
+		StopCoroutine("falsed");
+	}
+	IEnumerator pindahindua(){
+		yield return new WaitForSeconds(1);
+		transform.Translate(Vector3.right * kejauhan);
+		animator.SetBool("dead", false);
+		StopCoroutine("pindahindua");
+	}
 
 }

@@ -120,4 +120,16 @@ public class enemysurvival : MonoBehaviour {
 		animator.SetBool("attack", false);
 		StopCoroutine("BATAL");
 	}
+	IEnumerator falsed(){
+		yield return new WaitForSeconds(1);
+		animator.SetBool("dead", false);
+		StopCoroutine("falsed");
+	}
+	IEnumerator pindahindua(){
+		yield return new WaitForSeconds(1);
+		transform.Translate(Vector3.right * kejauhan);
+		animator.SetBool("dead", false);
+		rigidbody2D.velocity = new Vector3(0, 36, 0);
+		StopCoroutine("pindahindua");
+	}
 }

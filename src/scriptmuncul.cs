@@ -12,7 +12,7 @@ public class scriptmuncul : MonoBehaviour {
 		
 	}
 	
-	void update()
+	void Update()
 	{
 		AdmobMIRETRA._hideBanner();
 	}

@@ -123,6 +123,32 @@ public class ArcadeTests : Scene
 	}
 
 	[Fact]
+	public void FormChangesASecondLaterFromOneHealthButNotWhenDead()
+	{
+		ButtonBerubah forms = Make<ButtonBerubah>();
+		var o = Wire(forms);
+		Engine.Frame();
+		Darah.darah = 0;
+		forms.changeFIRE();
+		Engine.Run(1.1f);
+		Assert.False(Fired(forms, "berubah"));
+		Assert.Empty(Shown(o));
+		Darah.darah = 1;
+		forms.changeEARTH();
+		Assert.True(Fired(forms, "berubah"));
+		Engine.Run(0.9f);
+		Assert.Empty(Shown(o));
+		Engine.Run(0.2f);
+		Assert.Equal(new[] { "berubahtanah", "buttonkegelapan" }, Shown(o));
+		forms.changeDARK();
+		Engine.Run(1.1f);
+		Assert.Equal(new[] { "berubahkegelapan", "buttonapi" }, Shown(o));
+		forms.changeFIRE();
+		Engine.Run(1.1f);
+		Assert.Equal(new[] { "berbubahapi", "buttontanah" }, Shown(o));
+	}
+
+	[Fact]
 	public void HealthStartsFromItsUpgradeAndShowsGameOverBelowOne()
 	{
 		PlayerPrefs.SetInt("darahup", 3);
