@@ -9,6 +9,27 @@ public class AdTests : Scene
 	}
 
 	[Fact]
+	public void RewardedAdsPayFiveHundredGoldTwoSecondsLater()
+	{
+		iklanunitycanvas canvas = Make<iklanunitycanvas>();
+		Make<iklanunity>();
+		GameObject dapatya = Wire(Make<jikalebih>())["dapatya"];
+		Engine.Frame();
+		score.gold = 0;
+		canvas.iklan();
+		Engine.Frame();
+		Assert.True(dapatya.activeSelf);
+		Engine.Run(1.9f);
+		Assert.Equal(0, score.gold);
+		Engine.Run(0.2f);
+		Assert.Equal(500, score.gold);
+		Assert.False(dapatya.activeSelf);
+		Engine.Click();
+		Engine.Run(2.1f);
+		Assert.Equal(1000, score.gold);
+	}
+
+	[Fact]
 	public void AdButtonsDriveTheBannerAndTheInterstitialWithTheirToasts()
 	{
 		Make<AdmobMIRETRA>();

@@ -7,9 +7,9 @@ public class EnemyTests : Scene
 	{
 		T foe = Make<T>();
 		Wire(foe);
-		foe.GetType().GetField("darah").SetValue(foe, darah);
-		foe.GetType().GetField("tambahdarah").SetValue(foe, tambahdarah);
-		foe.GetType().GetField("kejauhan").SetValue(foe, 20);
+		Set(foe, "darah", darah);
+		Set(foe, "tambahdarah", tambahdarah);
+		Set(foe, "kejauhan", 20);
 		Darah.darah = 100;
 		kejuhan.scoree = 0;
 		Engine.Frame();

@@ -40,6 +40,25 @@ public abstract class Scene
 		return go.AddComponent<T>();
 	}
 
+	/// <summary>
+	/// Make, for the script of that name.
+	/// </summary>
+	protected static MonoBehaviour Make(string script, string tag = "Untagged")
+	{
+		MethodInfo make = typeof(Scene).GetMethods(BindingFlags.NonPublic | BindingFlags.Static).First(m => m.Name == "Make" && m.IsGenericMethod);
+		return (MonoBehaviour)make.MakeGenericMethod(typeof(Player).Assembly.GetType(script)).Invoke(null, new object[] { tag });
+	}
+
+	protected static void Set(object script, string field, object value)
+	{
+		script.GetType().GetField(field).SetValue(script, value);
+	}
+
+	protected static object Static<T>(string field)
+	{
+		return typeof(T).GetField(field).GetValue(null);
+	}
+
 	protected static GameObject Thing(string tag = "Untagged", bool active = true)
 	{
 		GameObject go = new GameObject(tag);
