@@ -10,6 +10,7 @@ public class controlenemy : MonoBehaviour {
 	private Animator animator;
 	public GameObject GOLD;
 	private bool hidup = true;
+	private int scoreelalu;
 	// Use this for initialization
 	void Start () {
 		animator = GetComponentInChildren<Animator>();
@@ -22,6 +23,9 @@ public class controlenemy : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// Each EXP step makes the enemy stronger once, not each frame the score stays there.
+		if(kejuhan.scoree != scoreelalu){
+		scoreelalu = kejuhan.scoree;
 		if(kejuhan.scoree == 100){darah ++;tambahdarah ++;}
 		if(kejuhan.scoree == 150){darah ++;tambahdarah ++;}
 		if(kejuhan.scoree == 200){darah ++;tambahdarah ++;}
@@ -33,6 +37,7 @@ public class controlenemy : MonoBehaviour {
 		
 		if(kejuhan.scoree == 450){darah +=4;tambahdarah +=4;}
 		if(kejuhan.scoree == 500){darah +=4;tambahdarah +=4;}
+		}
 		if(Darah.darah < 1)
 		{
 			rigidbody2D.velocity = new Vector3(3000, 0, 0);

@@ -15,7 +15,7 @@ public class iklanunity : MonoBehaviour {
 		if (GUI.Button( new Rect(10, 10, 150, 50), Advertisement.IsReady() ? "Show Ad" : "Waiting...")) {
 			ShowOptions options = new ShowOptions();
 			options.resultCallback = delegate (ShowResult result) {
-				jikalebih.dapat = 1;
+				if (result == ShowResult.Finished) jikalebih.dapat = 1;
 				Debug.Log(result.ToString());
 			};
 			Advertisement.Show(null, options);

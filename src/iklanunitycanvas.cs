@@ -16,7 +16,7 @@ public class iklanunitycanvas : MonoBehaviour {
 		if (Advertisement.IsReady("pictureZone")) {
 			ShowOptions options = new ShowOptions();
 			options.resultCallback = delegate (ShowResult result) {
-				jikalebih.dapat = 1;
+				if (result == ShowResult.Finished) jikalebih.dapat = 1;
 				Debug.Log(result.ToString());
 			};
 			Advertisement.Show(null, options);

@@ -16,6 +16,7 @@ public GameObject levelsepuluh;
 
 public static int scoree = 0;
 private int Hscoree;
+private int scoreelalu;
 
 
 	private Text text;
@@ -41,6 +42,9 @@ private int Hscoree;
 	 Hscoree = scoree;
 	}
 		text.text = "EXP : " + scoree + "\nC.EXP : " + Hscoree;
+	// A level is reached once: its gold is paid once, not each frame the score stays there.
+	if(scoree == scoreelalu) return;
+	scoreelalu = scoree;
 		
 	if(scoree == 1)
 	{

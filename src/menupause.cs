@@ -4,6 +4,7 @@ using System.Collections;
 public class menupause : MonoBehaviour {
 public string back;
 public bool noltime;
+private bool lanjut;
 private Animator animator;
 	// Use this for initialization
 	void Start () {
@@ -12,6 +13,7 @@ private Animator animator;
 	public void BACKs ()
 	{
 	animator.SetTrigger("klik");
+	lanjut = true;
 	character.jangkaiklan = character.jangkaiklan + 1;
 	character.jangkaiklanunity = character.jangkaiklanunity + 1;
         StartCoroutine("flasaa");
@@ -19,7 +21,8 @@ private Animator animator;
 	
 		void Update ()
 	{
-	if(noltime == true)
+	// A button pressed lets time run, or its wait would never end.
+	if(noltime == true && lanjut == false)
 	{
 		Time.timeScale = 0;
 	}
@@ -32,6 +35,7 @@ private Animator animator;
 	public void RESUME()
 	{
 	animator.SetTrigger("klik");
+	lanjut = true;
 	StartCoroutine("flas");
 	}
 	
@@ -39,6 +43,7 @@ private Animator animator;
 	{
 	yield return new WaitForSeconds(1.0f);
 	this.gameObject.SetActive(false);
+	lanjut = false;
 	StopCoroutine("flas");
 	}
 	

@@ -198,7 +198,7 @@ public class ArcadeTests : Scene
 	}
 
 	[Fact]
-	public void ExpShowsLevelsPaysGoldEachFrameThereAndKeepsTheBest()
+	public void ExpShowsLevelsPaysGoldOnceThereAndKeepsTheBest()
 	{
 		PlayerPrefs.SetInt("Hscore", 120);
 		kejuhan exp = Make<kejuhan>();
@@ -211,7 +211,7 @@ public class ArcadeTests : Scene
 		score.gold = 0;
 		kejuhan.scoree = 150;
 		Engine.Run(2 / 60f);
-		Assert.Equal(70, score.gold);
+		Assert.Equal(35, score.gold);
 		Assert.Equal("EXP : 150\nC.EXP : 150", Label(exp));
 		Assert.Equal(new[] { "levelsatu", "leveltiga" }, Shown(levels));
 		kejuhan.scoree = 151;
@@ -234,7 +234,7 @@ public class ArcadeTests : Scene
 		Engine.Frame();
 		Assert.Equal(0, score.gold);
 		kejuhansurv.scoree = 900;
-		Engine.Frame();
+		Engine.Run(2 / 60f);
 		Assert.Equal(150, score.gold);
 		Assert.Equal(new[] { "levelsepuluh" }, Shown(levels));
 		Application.LoadLevel("menu");

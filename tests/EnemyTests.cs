@@ -85,14 +85,14 @@ public class EnemyTests : Scene
 	[InlineData(100, 1)]
 	[InlineData(250, 2)]
 	[InlineData(450, 4)]
-	public void ArcadeEnemyGrowsEachFrameAtTheExpSteps(int exp, int growth)
+	public void ArcadeEnemyGrowsOnceAtTheExpSteps(int exp, int growth)
 	{
 		character.stone = 1;
 		controlenemy foe = Foe<controlenemy>(50);
 		kejuhan.scoree = exp;
 		Engine.Run(2 / 60f);
-		Assert.Equal(50 + 2 * growth, foe.darah);
-		Assert.Equal(60 + 2 * growth, foe.tambahdarah);
+		Assert.Equal(50 + growth, foe.darah);
+		Assert.Equal(60 + growth, foe.tambahdarah);
 	}
 
 	[Theory]

@@ -203,18 +203,21 @@ public class MenuTests : Scene
 	public void PauseHoldsTimeAndResumeHidesThePanelASecondLater()
 	{
 		menupause pause = Make<menupause>();
+		Engine.Frame();
+		Assert.Equal(1, Time.timeScale);
 		pause.noltime = true;
 		Engine.Frame();
 		Assert.Equal(0, Time.timeScale);
-		pause.noltime = false;
-		Engine.Frame();
-		Assert.Equal(1, Time.timeScale);
 		pause.RESUME();
 		Assert.True(Fired(pause, "klik"));
 		Engine.Run(0.9f);
 		Assert.True(pause.gameObject.activeSelf);
 		Engine.Run(0.2f);
 		Assert.False(pause.gameObject.activeSelf);
+		Assert.Equal(1, Time.timeScale);
+		pause.gameObject.SetActive(true);
+		Engine.Frame();
+		Assert.Equal(0, Time.timeScale);
 	}
 
 	[Fact]
@@ -222,6 +225,7 @@ public class MenuTests : Scene
 	{
 		menupause pause = Make<menupause>();
 		Wire(pause);
+		pause.noltime = true;
 		Engine.Frame();
 		character.jangkaiklan = character.jangkaiklanunity = 0;
 		pause.BACKs();
