@@ -15,12 +15,11 @@ public class clickToShowMarginAndThenAlign : MonoBehaviour {
         {
             admob.setMargins(0.1f, 0);
 
-            AdmobMIRETRA.Rules[] ann = new AdmobMIRETRA.Rules[]{
+            AdmobMIRETRA.Rules[] rules = new AdmobMIRETRA.Rules[]{
                 AdmobMIRETRA.Rules.ALIGN_PARENT_BOTTOM
             };
 
-            // The 1 here equals the length of the one-rule array.
-            admob.setRules(ann,1);
+            admob.setRules(rules,rules.Length);
 
             Toast.showText("You've just clicked margin&align", Toast.LENGTH_SHORT);
         }

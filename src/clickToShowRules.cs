@@ -13,13 +13,12 @@ public class clickToShowRules : MonoBehaviour {
 
         if (admob != null)
         {
-            AdmobMIRETRA.Rules[] ann = new AdmobMIRETRA.Rules[]{
+            AdmobMIRETRA.Rules[] rules = new AdmobMIRETRA.Rules[]{
                 AdmobMIRETRA.Rules.ALIGN_PARENT_LEFT,
                 AdmobMIRETRA.Rules.CENTER_VERTICAL
             };
 
-            // The 2 here equals the length of the rule array.
-            admob.setRules(ann,2);
+            admob.setRules(rules,rules.Length);
 
             Toast.showText("You've just clicked rules", Toast.LENGTH_SHORT);
         }
